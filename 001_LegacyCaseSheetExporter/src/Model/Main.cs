@@ -130,14 +130,12 @@ namespace LegacyCaseSheetExporter.Model
                     Logger.Info("Finished file  " + path + ".... " + (i + FilesIgnored) + " of " + _totalFiles);
                 }
 
+                WriteSummaryToLog();
+
                 // write the log file
                 var memoryAppender = LogManager.GetRepository().GetAppenders().OfType<MemoryAppender>().FirstOrDefault();
-                // The summary is logged after this file is written, so its lines are not in this
-                // run's LogFile.log.
                 if (memoryAppender != null)
                     SupportFunctions.PrintLoggedEvents(memoryAppender, _rootFolder);
-
-                WriteSummaryToLog();
             
             }
         }

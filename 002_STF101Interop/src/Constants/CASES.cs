@@ -1,8 +1,5 @@
 using Microsoft.Office.Interop.Excel;
 using STF101.Logger;
-using STF101.Models.MessagesContainer;
-using STF101.Extensions;
-using STF101.VersionExtensions;
 using System.Runtime.InteropServices;
 
 namespace STF101.Interop.Constants

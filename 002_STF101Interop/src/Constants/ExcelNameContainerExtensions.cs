@@ -1,11 +1,8 @@
 using STF101.Logger;
-using STF101.Models.MessagesContainer;
 using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
 using System;
-using STF101.Extensions;
-using STF101.VersionExtensions;
 using System.Runtime.InteropServices;
 using Microsoft.Office.Interop.Excel;
 

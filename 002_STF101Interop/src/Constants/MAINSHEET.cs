@@ -1,6 +1,4 @@
 using STF101.Logger;
-using STF101.Models.MessagesContainer;
-using STF101.VersionExtensions;
 using System.Runtime.InteropServices;
 
 namespace STF101.Interop.Constants

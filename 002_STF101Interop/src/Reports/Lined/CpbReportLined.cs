@@ -3,7 +3,6 @@ using Microsoft.Office.Interop.Excel;
 using STF101.Models.Interfaces.InputInterfaces;
 using STF101.Models.Interfaces.ResultInterfaces;
 
-using STF101.Core.Extensions;
 
 using STF101.Interop.Reports.Standard;
 using PiXl;

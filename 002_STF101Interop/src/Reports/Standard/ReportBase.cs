@@ -2,7 +2,6 @@ using System;
 using System.IO;
 using System.Linq;
 
-using Microsoft.Office.Core;
 using Microsoft.Office.Interop.Excel;
 
 using PiXl;
@@ -13,7 +12,11 @@ namespace STF101.Interop.Reports.Standard
 {
     public class ReportBase
     {
-        public ReportBase(ExcelIO xlIo) { }
+        public ReportBase(ExcelIO xlIo)
+        {
+            _excelApplicationInstance = xlIo.Application;
+            _wb = GetTemplateBook();
+        }
 
         public virtual void Create(bool replace = false)
         {

@@ -23,7 +23,6 @@ namespace LegacyCaseSheetExporter.Model.VersionSpecific.V34
         /// <returns>output refrential variable for case information</returns>
         public InputData ReadInputs(DataTable sht, int col)
         {
-            // Row indices 15 to 17 are read twice below, once as text and once as a parsed value.
             var output = new InputData();
 
             // STF101 Input V3.4 - Case Management Information
@@ -55,11 +54,11 @@ namespace LegacyCaseSheetExporter.Model.VersionSpecific.V34
             output.PartialPressure = SupportFunctions.ReadDouble(sht.Rows[14][col]).Value;
 
             // STF101 Input V3.4 - Cathodic Protection
-            output.CathodicProtectionCoatedMaterial = LibV34.ParseYesNoToBool(SupportFunctions.ReadString(sht.Rows[15][col])).Value;
+            output.CathodicProtectionCoatedMaterial = LibV34.ParseYesNoToBool(SupportFunctions.ReadString(sht.Rows[23][col])).Value;
 
 
-            output.CsaFractureToughnessTier = SupportFunctions.ReadDouble(sht.Rows[16][col]).Value; 
-            output.CsaFractureToughnessTierCutoff = SupportFunctions.ReadDouble(sht.Rows[17][col]).Value; 
+            output.CsaFractureToughnessTier = SupportFunctions.ReadDouble(sht.Rows[24][col]).Value; 
+            output.CsaFractureToughnessTierCutoff = SupportFunctions.ReadDouble(sht.Rows[28][col]).Value; 
 
             output.SmysOperating = Convert.ToDouble(sht.Rows[19][col]);
             output.SmysOperatingStrength = false;
