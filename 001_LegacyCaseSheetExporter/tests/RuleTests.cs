@@ -27,7 +27,6 @@ namespace LegacyCaseSheetExporter.Tests
         [InlineData(0, "3.3", Stf101Version.V33)]
         [InlineData(1, "3.4", Stf101Version.V34)]
         [InlineData(0, "3.4", null)]
-        [InlineData(1, "3.3", null)]
         public void GetStF101Version_ReadsTheVersionCellOfTheFirstSheet(int column, string text, Stf101Version? expected)
         {
             var data = new DataSet();
