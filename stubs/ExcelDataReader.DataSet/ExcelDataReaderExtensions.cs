@@ -1,5 +1,6 @@
 // Replacement for the ExcelDataReader.DataSet assembly, which the package registry doesn't
 // serve: AsDataSet over the ExcelDataReader reader, with only the members this project calls.
+// It makes what the project asks for: object columns with no header row.
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -10,9 +11,9 @@ namespace ExcelDataReader
     public class ExcelDataSetConfiguration
     {
         /// <summary>
-        /// When true a column takes the type of its first non-blank value, else it holds objects.
+        /// Set by the caller; columns here always hold objects.
         /// </summary>
-        public bool UseColumnDataType { get; set; } = true;
+        public bool UseColumnDataType { get; set; }
 
         public Func<IExcelDataReader, ExcelDataTableConfiguration> ConfigureDataTable { get; set; }
     }
@@ -20,12 +21,12 @@ namespace ExcelDataReader
     public class ExcelDataTableConfiguration
     {
         /// <summary>
-        /// A column without a header name is called this prefix plus its zero-based index.
+        /// A column is called this prefix plus its zero-based index, so "x1" is the second column.
         /// </summary>
-        public string EmptyColumnNamePrefix { get; set; } = "Column";
+        public string EmptyColumnNamePrefix { get; set; }
 
         /// <summary>
-        /// When true the sheet's first row names the columns and is not a data row.
+        /// Set by the caller; the sheet's first row is always a data row here.
         /// </summary>
         public bool UseHeaderRow { get; set; }
     }
@@ -33,15 +34,15 @@ namespace ExcelDataReader
     public static class ExcelDataReaderExtensions
     {
         /// <summary>
-        /// Reads every sheet into a DataTable named after it, one row per row the reader gives.
+        /// Reads every sheet into a DataTable named after it, one row per row the reader gives,
+        /// with DBNull for blank cells.
         /// </summary>
-        public static DataSet AsDataSet(this IExcelDataReader self, ExcelDataSetConfiguration configuration = null)
+        public static DataSet AsDataSet(this IExcelDataReader self, ExcelDataSetConfiguration configuration)
         {
-            configuration = configuration ?? new ExcelDataSetConfiguration();
             var result = new DataSet();
             do
             {
-                var tableConfiguration = configuration.ConfigureDataTable?.Invoke(self) ?? new ExcelDataTableConfiguration();
+                var prefix = configuration.ConfigureDataTable(self).EmptyColumnNamePrefix;
                 var rows = new List<object[]>();
                 while (self.Read())
                 {
@@ -51,20 +52,11 @@ namespace ExcelDataReader
                     rows.Add(row);
                 }
 
-                var header = tableConfiguration.UseHeaderRow && rows.Count > 0 ? rows[0] : null;
-                var data = header == null ? rows : rows.Skip(1).ToList();
                 var table = new DataTable(self.Name);
                 var columnCount = rows.Count == 0 ? 0 : rows.Max(r => r.Length);
                 for (var col = 0; col < columnCount; col++)
-                {
-                    var name = header != null && col < header.Length && !(header[col] is DBNull)
-                        ? Convert.ToString(header[col])
-                        : tableConfiguration.EmptyColumnNamePrefix + col;
-                    var first = data.Select(r => col < r.Length ? r[col] : DBNull.Value).FirstOrDefault(v => !(v is DBNull));
-                    table.Columns.Add(name, configuration.UseColumnDataType && first != null ? first.GetType() : typeof(object));
-                }
-
-                foreach (var row in data)
+                    table.Columns.Add(prefix + col, typeof(object));
+                foreach (var row in rows)
                     table.Rows.Add(row);
                 result.Tables.Add(table);
             } while (self.NextResult());
