@@ -53,6 +53,20 @@ namespace LegacyCaseSheetExporter.Tests
         }
 
         [Fact]
+        public void GetMainSheet_TakesTheFirstSheetWithTwoColumnsLeftOnceX1IsRemoved()
+        {
+            var data = new DataSet();
+            foreach (var table in new[] { Table("Notes", 1, 2), Table("Main", 8, 4), Table("Cases", 16, 6) })
+            {
+                // As LoadExcelFile leaves each table.
+                table.Columns.Remove("x1");
+                data.Tables.Add(table);
+            }
+
+            Assert.Equal("Main", ExcelLib.GetMainSheet(data)?.TableName);
+        }
+
+        [Fact]
         public void FindAllPopulatedColumns_TakesColumnsFromTheThirdWithACaseNameOrNumberInRow15()
         {
             var sheet = Table("Cases", 16, 6);

@@ -145,9 +145,9 @@ namespace LegacyCaseSheetExporter.Model
 
             foreach (DataTable sht in excelData.Tables) {
 
-                // Returns the first table whose second column is named "x1", or null when no table
-                // matches.
-                if (sht.Columns[1].ColumnName.Equals("x1")) return sht;
+                // LoadExcelFile has removed "x1", so this returns the first table whose second
+                // column is "x2", or null when no table matches.
+                if (sht.Columns.Count > 1 && sht.Columns[1].ColumnName.Equals("x2")) return sht;
             
             }
             return null;
@@ -157,6 +157,8 @@ namespace LegacyCaseSheetExporter.Model
 
             // Index 2 maps to 'A' and 3 maps to 'B' (2 + 65 - 2 = 65, the ASCII code of 'A').
             var asciiChar = columnNumber + 65 - 2;
+            // Past 'Z' the letters carry on as AA, AB, ...
+            if (asciiChar > 'Z') return GetExcelColumnLetter((asciiChar - 'A') / 26 + 1) + GetExcelColumnLetter((asciiChar - 'A') % 26 + 2);
 
             var x = Convert.ToChar(asciiChar);
 

@@ -32,6 +32,7 @@ namespace LegacyCaseSheetExporter.ViewModel
         private TextBoxAppender textboxAppender;
         private readonly ICommand _selectFolderCommand;
         private readonly ICommand _exportCasesCommand;
+        private bool _exporting;
 
         public ICommand SelectFolderCommand => _selectFolderCommand;
         public ICommand ExportCasesCommand => _exportCasesCommand;
@@ -43,7 +44,7 @@ namespace LegacyCaseSheetExporter.ViewModel
             _textBox = new StringBuilder();
             _statusColour = Brushes.Black;
             _selectFolderCommand = new DelegateCommand(OnSelectFolderClick);
-            _exportCasesCommand = new DelegateCommand(OnExportCasesClick);
+            _exportCasesCommand = new DelegateCommand(OnExportCasesClick, () => !_exporting);
 
             // Both appenders go on the root logger. The text box one shows at most 1000 lines per
             // run, and Main reads the memory one back to write LogFile.log.
@@ -52,7 +53,7 @@ namespace LegacyCaseSheetExporter.ViewModel
         }
         public string TextBoxText
         {
-            get { return _textBox.ToString(); }
+            get { lock (_textBox) return _textBox.ToString(); }
         }
         public string StatusText
         {
@@ -150,7 +151,7 @@ namespace LegacyCaseSheetExporter.ViewModel
         }
         private void TextWriteLine(string text)
         {
-            _textBox.AppendLine(text);
+            lock (_textBox) _textBox.AppendLine(text);
             NotifyPropertyChanged(nameof(TextBoxText));
         }
 
@@ -171,7 +172,7 @@ namespace LegacyCaseSheetExporter.ViewModel
 
             // Log and file list are cleared before the path is checked, so a failed selection
             // leaves nothing from the previous scan.
-            _textBox.Clear();
+            lock (_textBox) _textBox.Clear();
             textboxAppender.Reset();
             NotifyPropertyChanged(nameof(TextBoxText));
             Files = new List<string>();
@@ -216,6 +217,7 @@ namespace LegacyCaseSheetExporter.ViewModel
         {
             // CanExecuteChanged is raised on the UI thread because this is reached from the export
             // task.
+            _exporting = false;
             Application.Current.Dispatcher.Invoke(() =>
                 (_exportCasesCommand as DelegateCommand)?.InvokeCanExecuteChanged());
         }
@@ -224,6 +226,7 @@ namespace LegacyCaseSheetExporter.ViewModel
         {
             StatusText = "Processing...";
             StatusColour = Brushes.Blue;
+            _exporting = true;
             (_exportCasesCommand as DelegateCommand)?.InvokeCanExecuteChanged();
         }
     }
