@@ -158,7 +158,8 @@ namespace LegacyCaseSheetExporter.Model
             // Index 2 maps to 'A' and 3 maps to 'B' (2 + 65 - 2 = 65, the ASCII code of 'A').
             var asciiChar = columnNumber + 65 - 2;
             // Past 'Z' the letters carry on as AA, AB, ...
-            if (asciiChar > 'Z') return GetExcelColumnLetter((asciiChar - 'A') / 26 + 1) + GetExcelColumnLetter((asciiChar - 'A') % 26 + 2);
+            if (asciiChar > 'Z')
+                return GetExcelColumnLetter((asciiChar - 'A') / 26 + 1) + GetExcelColumnLetter((asciiChar - 'A') % 26 + 2);
 
             var x = Convert.ToChar(asciiChar);
 
