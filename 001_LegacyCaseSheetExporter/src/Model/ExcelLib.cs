@@ -134,8 +134,7 @@ namespace LegacyCaseSheetExporter.Model
             if (cell is double) return cell == null;
             else if (cell is string)
             {
-                var x = (string)cell;
-                return string.IsNullOrWhiteSpace(x);
+                return string.IsNullOrWhiteSpace((string)cell);
             }
 
             return false;
@@ -161,9 +160,7 @@ namespace LegacyCaseSheetExporter.Model
             if (asciiChar > 'Z')
                 return GetExcelColumnLetter((asciiChar - 'A') / 26 + 1) + GetExcelColumnLetter((asciiChar - 'A') % 26 + 2);
 
-            var x = Convert.ToChar(asciiChar);
-
-            return x.ToString();
+            return Convert.ToChar(asciiChar).ToString();
 
         }
     }

@@ -38,9 +38,7 @@ namespace LegacyCaseSheetExporter.Model
         public static string GetJsonOutputFolder(string baseFolderPath) {
 
             // The result keeps a trailing backslash, e.g. C:\data gives C:\data\ExportedCases\.
-            var x = baseFolderPath + @"\ExportedCases\";
-
-            return x;
+            return baseFolderPath + @"\ExportedCases\";
         }
 
         private static void DeleteOldFile(string fPath)

@@ -30,8 +30,8 @@ namespace LegacyCaseSheetExporter.ViewModel
         private string _statusText;
         private static readonly ILog Logger = LogManager.GetLogger(MethodBase.GetCurrentMethod().DeclaringType);
         private TextBoxAppender textboxAppender;
-        private readonly ICommand _selectFolderCommand;
-        private readonly ICommand _exportCasesCommand;
+        private readonly DelegateCommand _selectFolderCommand;
+        private readonly DelegateCommand _exportCasesCommand;
         private bool _exporting;
 
         public ICommand SelectFolderCommand => _selectFolderCommand;
@@ -219,7 +219,7 @@ namespace LegacyCaseSheetExporter.ViewModel
             // task.
             _exporting = false;
             Application.Current.Dispatcher.Invoke(() =>
-                (_exportCasesCommand as DelegateCommand)?.InvokeCanExecuteChanged());
+                _exportCasesCommand.InvokeCanExecuteChanged());
         }
 
         private void SetExportButtonToRunStatus()
@@ -227,7 +227,7 @@ namespace LegacyCaseSheetExporter.ViewModel
             StatusText = "Processing...";
             StatusColour = Brushes.Blue;
             _exporting = true;
-            (_exportCasesCommand as DelegateCommand)?.InvokeCanExecuteChanged();
+            _exportCasesCommand.InvokeCanExecuteChanged();
         }
     }
 }

@@ -31,8 +31,7 @@ namespace STF101.Interop.Reports.Standard
         {
             // Single throws if no sheet, or more than one sheet, has exactly this name, and the
             // match is case-sensitive.
-            Worksheet sh = _wb.Sheets.OfType<Worksheet>().Single(s => s.Name == shname);
-            return sh;
+            return _wb.Sheets.OfType<Worksheet>().Single(s => s.Name == shname);
         }
 
         /// <summary>
