@@ -38,10 +38,10 @@ namespace LegacyCaseSheetExporter.Model
                 var result = excelReader.AsDataSet(conf);
 
                 // Tables without a column named "x1" are left unchanged.
-                foreach (DataTable SHT in result.Tables)
+                foreach (DataTable sht in result.Tables)
                 {
                     // remove the first column
-                    if (SHT.Columns.Contains("x1")) SHT.Columns.Remove("x1");
+                    if (sht.Columns.Contains("x1")) sht.Columns.Remove("x1");
                 }
                 return result;
             }
@@ -104,7 +104,7 @@ namespace LegacyCaseSheetExporter.Model
         public static List<int> FindAllPopulatedColumns(DataTable casesSheet)
         {
             // return the column indexes that are not empty
-            var listOfInts = new List<int>();
+            var populatedColumns = new List<int>();
             // Index of the last column. Scanning starts at index 2, so the first two columns are
             // never treated as cases.
             var colsInDataTable = casesSheet.Columns.Count - 1;
@@ -112,11 +112,11 @@ namespace LegacyCaseSheetExporter.Model
             {
                 if (!ColumnIsEmpty(casesSheet, col))
                 {
-                    listOfInts.Add(col);
+                    populatedColumns.Add(col);
                 }
             }
              
-            return listOfInts;
+            return populatedColumns;
         }
         /// <summary>
         /// Determines if a column is empty, row 15 contains a case_name as mandated

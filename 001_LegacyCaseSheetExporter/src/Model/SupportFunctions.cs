@@ -92,8 +92,8 @@ namespace LegacyCaseSheetExporter.Model
             if (cell is double) return (double)cell;
             else if (cell is string)
             {
-                var x = (string)cell;
-                     return string.IsNullOrWhiteSpace(x) ? new Nullable<double>() : Convert.ToDouble(x);
+                var text = (string)cell;
+                     return string.IsNullOrWhiteSpace(text) ? new Nullable<double>() : Convert.ToDouble(text);
             }
             return null;
 

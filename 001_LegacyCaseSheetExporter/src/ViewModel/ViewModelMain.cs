@@ -25,11 +25,11 @@ namespace LegacyCaseSheetExporter.ViewModel
         private List<string> _files;
         private string _folderPath;
         private bool _includeSubFolders;
-        private readonly StringBuilder _textBox;
+        private readonly StringBuilder _textBoxText;
         private Brush _statusColour;
         private string _statusText;
         private static readonly ILog Logger = LogManager.GetLogger(MethodBase.GetCurrentMethod().DeclaringType);
-        private TextBoxAppender textboxAppender;
+        private TextBoxAppender _textBoxAppender;
         private readonly DelegateCommand _selectFolderCommand;
         private readonly DelegateCommand _exportCasesCommand;
         private bool _exporting;
@@ -41,19 +41,19 @@ namespace LegacyCaseSheetExporter.ViewModel
 
         public ViewModelMain()
         {
-            _textBox = new StringBuilder();
+            _textBoxText = new StringBuilder();
             _statusColour = Brushes.Black;
             _selectFolderCommand = new DelegateCommand(OnSelectFolderClick);
             _exportCasesCommand = new DelegateCommand(OnExportCasesClick, () => !_exporting);
 
             // Both appenders go on the root logger. The text box one shows at most 1000 lines per
             // run, and Main reads the memory one back to write LogFile.log.
-            textboxAppender = new TextBoxAppender(TextWriteLine, 1000);
-            BasicConfigurator.Configure(textboxAppender, new MemoryAppender());
+            _textBoxAppender = new TextBoxAppender(TextWriteLine, 1000);
+            BasicConfigurator.Configure(_textBoxAppender, new MemoryAppender());
         }
         public string TextBoxText
         {
-            get { lock (_textBox) return _textBox.ToString(); }
+            get { lock (_textBoxText) return _textBoxText.ToString(); }
         }
         public string StatusText
         {
@@ -108,7 +108,7 @@ namespace LegacyCaseSheetExporter.ViewModel
             {
                 // Gives back the 1000-line allowance for this run. Text already in the box is
                 // kept.
-                textboxAppender.Reset();
+                _textBoxAppender.Reset();
                 Logger.Info("Export started for folder " + FolderPath);
 
                 // Passes a copy because Main removes ignored files from the list it is given, so
@@ -151,7 +151,7 @@ namespace LegacyCaseSheetExporter.ViewModel
         }
         private void TextWriteLine(string text)
         {
-            lock (_textBox) _textBox.AppendLine(text);
+            lock (_textBoxText) _textBoxText.AppendLine(text);
             NotifyPropertyChanged(nameof(TextBoxText));
         }
 
@@ -172,8 +172,8 @@ namespace LegacyCaseSheetExporter.ViewModel
 
             // Log and file list are cleared before the path is checked, so a failed selection
             // leaves nothing from the previous scan.
-            lock (_textBox) _textBox.Clear();
-            textboxAppender.Reset();
+            lock (_textBoxText) _textBoxText.Clear();
+            _textBoxAppender.Reset();
             NotifyPropertyChanged(nameof(TextBoxText));
             Files = new List<string>();
 
